@@ -420,8 +420,6 @@ namespace matrix12
                         c = getInput();
                     }
                     int k = c;
-                    // Both pointers are incremented once per element together, so after an r x c
-                    // fill each holds r*c. For example, a 2x3 fill leaves both at 6.
                     insert_pointerr = 0; insert_pointerc = 0;
 
                     for (int i = 1; i <= r; i++)
@@ -563,13 +561,11 @@ namespace matrix12
                     break;
                 case 3:
                     clear();
-                    // The full check compares the element counters against the physical
-                    // dimensions, not against the logical size.
-                    if (insert_pointerr == physical_sizer && insert_pointerc == physical_sizec)
+                    // The matrix is full when the filled (logical) block covers the physical size.
+                    if (logical_sizer == physical_sizer && logical_sizec == physical_sizec)
                         Console.WriteLine("Yes: Array is full");
                     else
                         Console.WriteLine("No: Array is not full");
-                    clear();
                     stats_menu();
                     break;
                 case 4:
@@ -578,7 +574,6 @@ namespace matrix12
                         Console.WriteLine("yes:matrix is empty");
                     else
                         Console.WriteLine("no: matrix is not empty");
-                    clear();
                     stats_menu();
                     break;
                 case 5:
@@ -600,7 +595,7 @@ namespace matrix12
                     }
                     else
                     {
-                        int d = Determinant(main_array);
+                        int d = Determinant(main_array, logical_sizec);
                         if (d == 0)
                         {
                             Console.Write("\nmatrix is singular and its determinant is\n" + d);
@@ -682,10 +677,9 @@ namespace matrix12
         /// same 1-based layout as main_array, and u is stepped back on the skipped row so the rows
         /// below move up.
         /// </summary>
-        static int[,] CreateSmallerMatrix(int[,] input, int i, int j)
+        static int[,] CreateSmallerMatrix(int[,] input, int i, int j, int size)
         {
-            int size = logical_sizec;
-            int[,] result = new int[size - 1, size - 1];
+            int[,] result = new int[size, size];
             for (int k = 1, u = 1; k <= size; k++, u++)
             {
                 if (k == i)
@@ -714,16 +708,15 @@ namespace matrix12
         /// This is Laplace expansion along row 1, using indices starting at 1. The 2x2 case is
         /// computed directly. For example, [[1,2],[3,4]] gives 1*4 - 3*2 = -2.
         /// </summary>
-        static int Determinant(int[,] input)
+        static int Determinant(int[,] input, int size)
         {
-            int size = logical_sizec;
             if (size > 2)
             {
                 int result = 0;
-                for (int j = 1; j < size; j++)
+                for (int j = 1; j <= size; j++)
                 {
-                    int[,] smallerinput = CreateSmallerMatrix(input, 1, j);
-                    result = result + input[1, j] * (SignOfElement(1, j) * Determinant(smallerinput));
+                    int[,] smallerinput = CreateSmallerMatrix(input, 1, j, size);
+                    result = result + input[1, j] * (SignOfElement(1, j) * Determinant(smallerinput, size - 1));
                 }
                 return result;
             }
@@ -737,17 +730,18 @@ namespace matrix12
             }
         }
         /// <summary>
-        /// This only prints the elements row by row. main_array itself is not changed.
+        /// This only prints the transpose, each column of the matrix as a row. main_array itself
+        /// is not changed.
         /// </summary>
         public static void transpose()
         {
             Console.Write("\n\nMatrix after Transpose: ");
-            for (int i = 1; i <= logical_sizer; ++i)
+            for (int i = 1; i <= logical_sizec; ++i)
             {
                 Console.Write("\n");
-                for (int j = 1; j <= logical_sizec; ++j)
+                for (int j = 1; j <= logical_sizer; ++j)
                 {
-                    Console.Write("{0}\t", main_array[i, j]);
+                    Console.Write("{0}\t", main_array[j, i]);
                 }
             }
             Console.Write("\n\n");

@@ -125,5 +125,39 @@ namespace matrix12.Tests
             Assert.Contains("Wrong input! Please insert only number", output);
             Assert.Contains("2X2 order matrix has been created.", output);
         }
+
+        [Fact]
+        public void Statistic_DeterminantOf3x3()
+        {
+            Assert.Contains("matrix is non-singular and its determinant is6",
+                Run(Matrix(3, 3, 2, 0, 1, 1, 3, 2, 1, 1, 2), "8", "5"));
+            Assert.Contains("matrix is singular and its determinant is\n0",
+                Run(Matrix(3, 3, 1, 2, 3, 4, 5, 6, 7, 8, 9), "8", "5"));
+        }
+
+        [Fact]
+        public void Statistic_TransposeOfANonSquareMatrix()
+        {
+            string output = Run(Matrix(2, 3, 1, 2, 3, 4, 5, 6), "8", "6", "9", Element(2, 1));
+            Assert.Contains("Matrix after Transpose: \n1\t4\t\n2\t5\t\n3\t6\t\n", output);
+            Assert.Contains("row2x1column is:4", output);
+        }
+
+        [Fact]
+        public void Statistic_IsFullOnlyWhenTheLogicalSizeCoversThePhysicalSize()
+        {
+            string full = Run(Matrix(2, 2, 1, 2, 3, 4), "8", "3", "9", "4", "1", "1", "8", "3");
+            Assert.Contains("Yes: Array is full", full);
+            Assert.Contains("No: Array is not full", full.Substring(full.IndexOf("Yes: Array is full")));
+            Assert.Contains("No: Array is not full", Run("1", "3", "3", "2", "2", "2", "1", "2", "3", "4", "8", "3"));
+        }
+
+        [Fact]
+        public void Statistic_IsEmptyBeforeAndAfterInsert()
+        {
+            string output = Run("1", "2", "2", "8", "4", "9", "2", "1", "1", "5", "8", "4");
+            Assert.Contains("yes:matrix is empty", output);
+            Assert.Contains("no: matrix is not empty", output);
+        }
     }
 }
