@@ -263,7 +263,6 @@ namespace matrix12
             {
                 clear();
                 print_error("matrix is not yet created, Please create the matrix first!");
-                main_menu();
             }
             else
             {
@@ -281,7 +280,6 @@ namespace matrix12
                     {
                         clear();
                         print_error("Update row is not correct!");
-                        main_menu();
                     }
                     else
                     {
@@ -306,7 +304,6 @@ namespace matrix12
                     {
                         clear();
                         print_error("Update row is not correct!");
-                        main_menu();
                     }
                     else
                     {
@@ -449,8 +446,8 @@ namespace matrix12
         }
 
         /// <summary>
-        /// Element and row output are bounded by the logical size. An invalid index leads to the
-        /// statistics menu, not back to the main menu.
+        /// Element, row and column output are bounded by the logical size. An invalid index leads
+        /// back to the main menu.
         /// </summary>
         public static void Outmat()
         {
@@ -477,7 +474,6 @@ namespace matrix12
                     else
                     {
                         Console.Write("\ntry again");
-                        stats_menu();
                     }
                     break;
                 case 2:
@@ -487,7 +483,7 @@ namespace matrix12
                     {
 
                         Console.Write("the element of the row is" + rspc);
-                        for (int d = 1; d <= physical_sizec; d++)
+                        for (int d = 1; d <= logical_sizec; d++)
                         {
                             Console.WriteLine(main_array[rspc, d]);
                         }
@@ -495,16 +491,15 @@ namespace matrix12
                     else
                     {
                         Console.WriteLine("try again");
-                        stats_menu();
                     }
                     break;
                 case 3:
                     Console.Write("\nenter specific column you want to print:\t");
                     int cspc = getInput();
-                    if (cspc > 0 && cspc <= logical_sizer)
+                    if (cspc > 0 && cspc <= logical_sizec)
                     {
                         Console.Write("\nthe element of the column is\t" + cspc);
-                        for (int d = 1; d <= physical_sizec; d++)
+                        for (int d = 1; d <= logical_sizer; d++)
                         {
                             Console.Write("\n" + main_array[d, cspc] + "\t");
                         }
@@ -512,7 +507,6 @@ namespace matrix12
                     else
                     {
                         Console.WriteLine("try again");
-                        stats_menu();
                     }
                     break;
                 case 4:
@@ -520,7 +514,7 @@ namespace matrix12
                     { 
                         for (int a = 1; a <= logical_sizec; a++)
                         {
-                            Console.Write(main_array[i, a]);
+                            Console.Write(main_array[i, a] + " ");
                         }
                         Console.WriteLine();
                     }
@@ -831,7 +825,7 @@ namespace matrix12
                 n = getInput();
                 for (int j = 1; j <= logical_sizer; ++j)
                 {
-                    for (int i = n; i <= logical_sizer; ++i)
+                    for (int i = n; i <= logical_sizec; ++i)
                         Console.Write(main_array[j, i] + " ");
                     for (int i = 1; i < n; ++i)
                         Console.Write(main_array[j, i] + " ");
@@ -845,7 +839,7 @@ namespace matrix12
                 m1 = getInput();
                 for (int j = 1; j <= logical_sizec; ++j)
                 {
-                    for (int i = m1; i <= logical_sizec; ++i)
+                    for (int i = m1; i <= logical_sizer; ++i)
                         Console.Write(main_array[i, j] + " ");
                     for (int i = 1; i < m1; ++i)
                         Console.Write(main_array[i, j] + " ");
@@ -872,7 +866,7 @@ namespace matrix12
             }
             else if (k == 2)
             {
-                p = logical_sizer; o = logical_sizec;
+                p = logical_sizer + 1; o = logical_sizec + 1;
 
                 while ((i <= p) && (j <= o))
                 {

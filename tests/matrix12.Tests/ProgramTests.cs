@@ -159,5 +159,38 @@ namespace matrix12.Tests
             Assert.Contains("yes:matrix is empty", output);
             Assert.Contains("no: matrix is not empty", output);
         }
+
+        [Fact]
+        public void Shift_ColumnAndRowOfANonSquareMatrix()
+        {
+            string matrix = Matrix(2, 3, 1, 2, 3, 4, 5, 6);
+            Assert.Contains("shift2 3 1 \n5 6 4 \n", Run(matrix, "5", "1", "2"));
+            Assert.Contains("shift4 1 \n5 2 \n6 3 \n", Run(matrix, "5", "2", "2"));
+        }
+
+        [Fact]
+        public void Rotate_RightMovesEveryRingClockwise()
+        {
+            Assert.Contains("4 1 2 \n5 6 3 \n", Run(Matrix(2, 3, 1, 2, 3, 4, 5, 6), "6", "2"));
+            Assert.Contains("5 1 2 3 \n9 10 6 4 \n13 11 7 8 \n14 15 16 12 \n",
+                Run(Matrix(4, 4, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16), "6", "2"));
+        }
+
+        [Fact]
+        public void Output_ColumnOfANonSquareMatrixAndTheFullMatrix()
+        {
+            string output = Run(Matrix(2, 3, 1, 2, 31, 40, 50, 61), "7", "3", "3", "7", "3", "1", "7", "4");
+            Assert.Contains("column is\t3\n31\t\n61\t", output);
+            Assert.Contains("column is\t1\n1\t\n40\t\t---", output);
+            Assert.Contains("1 2 31 \n40 50 61 \n", output);
+        }
+
+        [Fact]
+        public void Exit_OnTheFirstTryAfterAnUpdateError()
+        {
+            string output = Run("3", "9", "");
+            Assert.Contains("matrix is not yet created, Please create the matrix first!", output);
+            Assert.Equal(2, output.Split("press any key to exit:").Length);
+        }
     }
 }
