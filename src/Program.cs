@@ -399,9 +399,9 @@ namespace matrix12
                     clear();
                     Console.Write("\nHow many numbers rows you want to in matrix?\t");
                     int r = getInput();
-                    // Only the upper limit is enforced. The value must not exceed the physical row
-                    // count chosen in create_arr.
-                    while (r > physical_sizer)
+                    // The value must be at least 1 and must not exceed the physical row count
+                    // chosen in create_arr.
+                    while (r < 1 || r > physical_sizer)
                     {
                         print_error("Number cannot be greater then physical size of row: " + physical_sizer);
                         r = getInput();
@@ -411,7 +411,7 @@ namespace matrix12
                     clear();
                     Console.Write("\nHow many numbers columns you want to in matrix?\t");
                     int c = getInput();
-                    while (c > physical_sizec)
+                    while (c < 1 || c > physical_sizec)
                     {
                         print_error("Number cannot be greater then physical size of column: " + physical_sizec);
                         c = getInput();
@@ -823,6 +823,7 @@ namespace matrix12
                 Console.Write("\n which column you want to shift");
                 int n;
                 n = getInput();
+                if (n < 1 || n > logical_sizec) { Console.WriteLine("shifting is not possible"); return; }
                 for (int j = 1; j <= logical_sizer; ++j)
                 {
                     for (int i = n; i <= logical_sizec; ++i)
@@ -837,6 +838,7 @@ namespace matrix12
                 Console.Write("\n which row you want to shift");
                 int m1;
                 m1 = getInput();
+                if (m1 < 1 || m1 > logical_sizer) { Console.WriteLine("shifting is not possible"); return; }
                 for (int j = 1; j <= logical_sizec; ++j)
                 {
                     for (int i = m1; i <= logical_sizer; ++i)
@@ -849,8 +851,8 @@ namespace matrix12
         }
 
         /// <summary>
-        /// Option 1 only prints the transpose. Option 2 rotates each ring of the matrix clockwise
-        /// by one position in place, working from the outer ring inward.
+        /// Option 1 rotates each ring of the matrix counterclockwise and option 2 clockwise, by one
+        /// position in place, working from the outer ring inward.
         /// </summary>
         static public void rotatematrix()
         {
@@ -862,7 +864,44 @@ namespace matrix12
             int k = getInput();
             if (k == 1)
             {
-                transpose();
+                p = logical_sizer + 1; o = logical_sizec + 1;
+
+                while ((i <= p) && (j <= o))
+                {
+                    if ((i + 1 == p) || (j + 1 == o)) { break; }
+                    // temp holds the element just right of the ring's top-left corner and is
+                    // carried down the left side, along the bottom, up the right side and back
+                    // along the top.
+                    temp = main_array[i, j + 1];
+                    for (q = i; q < p; q++)
+                    {
+                        n = main_array[q, j];
+                        main_array[q, j] = temp;
+                        temp = n;
+                    }
+                    j++;
+                    for (q = j; q < o; q++)
+                    {
+                        n = main_array[p - 1, q];
+                        main_array[p - 1, q] = temp;
+                        temp = n;
+                    }
+                    p--;
+                    for (q = p - 1; q >= i; q--)
+                    {
+                        n = main_array[q, o - 1];
+                        main_array[q, o - 1] = temp;
+                        temp = n;
+                    }
+                    o--;
+                    for (q = o - 1; q >= j; q--)
+                    {
+                        n = main_array[i, q];
+                        main_array[i, q] = temp;
+                        temp = n;
+                    }
+                    i++;
+                }
             }
             else if (k == 2)
             {
@@ -916,8 +955,7 @@ namespace matrix12
                 }
             }
             else { Console.Write("\n wrong selection try again"); rotatematrix(); }
-            // The result is printed for both options. After option 1 it shows the unchanged matrix
-            // under the transposed output.
+            // The result is printed for both options.
             for (i = 1; i <= logical_sizer; ++i)
             {
                 for (j = 1; j <= logical_sizec; ++j)

@@ -166,11 +166,13 @@ namespace matrix12.Tests
             string matrix = Matrix(2, 3, 1, 2, 3, 4, 5, 6);
             Assert.Contains("shift2 3 1 \n5 6 4 \n", Run(matrix, "5", "1", "2"));
             Assert.Contains("shift4 1 \n5 2 \n6 3 \n", Run(matrix, "5", "2", "2"));
+            Assert.Contains("shiftshifting is not possible", Run(matrix, "5", "1", "12"));
         }
 
         [Fact]
-        public void Rotate_RightMovesEveryRingClockwise()
+        public void Rotate_LeftMovesEveryRingCounterclockwiseAndRightClockwise()
         {
+            Assert.Contains("right2 3 6 \n1 4 5 \n", Run(Matrix(2, 3, 1, 2, 3, 4, 5, 6), "6", "1"));
             Assert.Contains("4 1 2 \n5 6 3 \n", Run(Matrix(2, 3, 1, 2, 3, 4, 5, 6), "6", "2"));
             Assert.Contains("5 1 2 3 \n9 10 6 4 \n13 11 7 8 \n14 15 16 12 \n",
                 Run(Matrix(4, 4, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16), "6", "2"));
