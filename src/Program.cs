@@ -19,7 +19,7 @@ namespace matrix12
             // unused, so a size of 10 (the maximum that create_arr accepts) still fits.
             main_array = new int[11, 11];
             insert_pointerc = insert_pointerr = 0;
-            // The physical size is set by create_arr and the logical size by inertmat. All other
+            // The physical size is set by create_arr and the logical size by insertmat. All other
             // operations use logical_sizer and logical_sizec as the bounds of the filled area.
             clear();
             main_menu();
@@ -113,7 +113,7 @@ namespace matrix12
                     }
                     break;
                 case 2:
-                    inertmat();
+                    insertmat();
                     main_menu();
                     break;
                 case 3:
@@ -328,7 +328,7 @@ namespace matrix12
 
         /// <summary>
         /// This sets only the physical size (1..10 each way). The logical size stays 0 until
-        /// inertmat fills elements.
+        /// insertmat fills elements.
         /// </summary>
         public static void create_arr()
         {
@@ -380,7 +380,7 @@ namespace matrix12
         /// Insert is allowed only while the logical size is still 0. It fills an r x c block
         /// starting at [1,1] and then records that block as the logical size.
         /// </summary>
-        public static void inertmat()
+        public static void insertmat()
         {
             if (physical_sizer == 0 && physical_sizec == 0)
             {
