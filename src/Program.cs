@@ -173,8 +173,8 @@ namespace matrix12
                     Console.WriteLine("1 - Delete Row");
                     Console.WriteLine("2 - Delete Column");
                     Console.Write("\nPlease select the input : ");
-                    int wselect = getInput();
-                    if (wselect == 1)
+                    int selection = getInput();
+                    if (selection == 1)
                     {
                         if(logical_sizer - 1 == 0)
                         {
@@ -210,7 +210,7 @@ namespace matrix12
                             return;
                         }
                     }
-                    else if(wselect == 2)
+                    else if(selection == 2)
                     {
                         if (logical_sizec - 1 == 0)
                         {
@@ -299,8 +299,8 @@ namespace matrix12
                 else if (update == 2)
                 {
                     Console.Write("\nPlease insert the column which need to update!\t");
-                    int row = getInput();
-                    if (row < 1 || row > logical_sizec)
+                    int column = getInput();
+                    if (column < 1 || column > logical_sizec)
                     {
                         clear();
                         print_error("Update row is not correct!");
@@ -311,10 +311,10 @@ namespace matrix12
                         for (int i = 1; i <= logical_sizer; i++)
                         {
                             int m = getInput();
-                            main_array[i, row] = m;
+                            main_array[i, column] = m;
                         }
                         clear();
-                        print_success("Value successfully updated at colo [" + row + "]");
+                        print_success("Value successfully updated at colo [" + column + "]");
 
                     }
                 }
@@ -813,37 +813,37 @@ namespace matrix12
         {
             Console.Write("\nselect 1- for column shift\n");
             Console.Write("\nselect 2- for row shift\n");
-            int se1 = getInput();
-            if (se1 == 0 && se1 > logical_sizer)
+            int selection = getInput();
+            if (selection == 0 && selection > logical_sizer)
             {
                 Console.WriteLine("shifting is not possible");
             }
-            else if (se1 == 1)
+            else if (selection == 1)
             {
                 Console.Write("\n which column you want to shift");
-                int n;
-                n = getInput();
-                if (n < 1 || n > logical_sizec) { Console.WriteLine("shifting is not possible"); return; }
+                int column;
+                column = getInput();
+                if (column < 1 || column > logical_sizec) { Console.WriteLine("shifting is not possible"); return; }
                 for (int j = 1; j <= logical_sizer; ++j)
                 {
-                    for (int i = n; i <= logical_sizec; ++i)
+                    for (int i = column; i <= logical_sizec; ++i)
                         Console.Write(main_array[j, i] + " ");
-                    for (int i = 1; i < n; ++i)
+                    for (int i = 1; i < column; ++i)
                         Console.Write(main_array[j, i] + " ");
                     Console.WriteLine();
                 }
             }
-            else if (se1 == 2)
+            else if (selection == 2)
             {
                 Console.Write("\n which row you want to shift");
-                int m1;
-                m1 = getInput();
-                if (m1 < 1 || m1 > logical_sizer) { Console.WriteLine("shifting is not possible"); return; }
+                int row;
+                row = getInput();
+                if (row < 1 || row > logical_sizer) { Console.WriteLine("shifting is not possible"); return; }
                 for (int j = 1; j <= logical_sizec; ++j)
                 {
-                    for (int i = m1; i <= logical_sizer; ++i)
+                    for (int i = row; i <= logical_sizer; ++i)
                         Console.Write(main_array[i, j] + " ");
-                    for (int i = 1; i < m1; ++i)
+                    for (int i = 1; i < row; ++i)
                         Console.Write(main_array[i, j] + " ");
                     Console.WriteLine();
                 }
