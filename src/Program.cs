@@ -267,11 +267,10 @@ namespace matrix12
             else
             {
                 clear();
-                int update = 0;
                 Console.WriteLine("How do you want to update the array?");
                 Console.WriteLine("1 - in row");
                 Console.Write("2 - in columns\t");
-                update = getInput();
+                int update = getInput();
                 if (update == 1)
                 {
                     Console.Write("\nPlease insert the row which need to update!\t");
@@ -288,8 +287,7 @@ namespace matrix12
                         // across the current logical width.
                         for (int i = 1; i <= logical_sizec; i++)
                         {
-                            int m = getInput();
-                            main_array[row, i] = m;
+                            main_array[row, i] = getInput();
                         }
                         clear();
                         print_success("Value successfully updated at row [" + row + "]");
@@ -310,8 +308,7 @@ namespace matrix12
                         Console.WriteLine("\nPlease insert the value which you want to update?\t");
                         for (int i = 1; i <= logical_sizer; i++)
                         {
-                            int m = getInput();
-                            main_array[i, column] = m;
+                            main_array[i, column] = getInput();
                         }
                         clear();
                         print_success("Value successfully updated at colo [" + column + "]");
@@ -406,7 +403,6 @@ namespace matrix12
                         print_error("Number cannot be greater then physical size of row: " + physical_sizer);
                         r = getInput();
                     }
-                    int j = r;
 
                     clear();
                     Console.Write("\nHow many numbers columns you want to in matrix?\t");
@@ -416,7 +412,6 @@ namespace matrix12
                         print_error("Number cannot be greater then physical size of column: " + physical_sizec);
                         c = getInput();
                     }
-                    int k = c;
                     insert_pointerr = 0; insert_pointerc = 0;
 
                     for (int i = 1; i <= r; i++)
@@ -437,7 +432,7 @@ namespace matrix12
                     // sqrmat records whether the inserted block was square (r equals c). The
                     // statistics menu uses it to decide whether the determinant, diagonal and
                     // orthogonal checks may run.
-                    if (j == k)
+                    if (r == c)
                     { sqrmat = 1; }
                     else { sqrmat = 0; }
                 }
@@ -762,15 +757,6 @@ namespace matrix12
         {
             if (logical_sizer != logical_sizec)
                 return false;
-            int[,] a1 = new int[11, 11];
-
-            for (int i = 1; i <= logical_sizec; i++)
-            {
-                for (int j = 1; j <= logical_sizer; j++)
-                {
-                    a1[i, j] = main_array[i, j];
-                }
-            }
             int[,] result = new int[11, 11];
             for (int i = 1; i <= logical_sizer; i++)
             {
@@ -821,8 +807,7 @@ namespace matrix12
             else if (selection == 1)
             {
                 Console.Write("\n which column you want to shift");
-                int column;
-                column = getInput();
+                int column = getInput();
                 if (column < 1 || column > logical_sizec) { Console.WriteLine("shifting is not possible"); return; }
                 for (int j = 1; j <= logical_sizer; ++j)
                 {
@@ -836,8 +821,7 @@ namespace matrix12
             else if (selection == 2)
             {
                 Console.Write("\n which row you want to shift");
-                int row;
-                row = getInput();
+                int row = getInput();
                 if (row < 1 || row > logical_sizer) { Console.WriteLine("shifting is not possible"); return; }
                 for (int j = 1; j <= logical_sizec; ++j)
                 {
